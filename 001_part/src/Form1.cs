@@ -961,7 +961,7 @@ namespace 聊天机器人
             this.Name = "Form1";
             this.Opacity = 0D;
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Form1";
             this.TransparencyKey = System.Drawing.Color.Snow;
             this.Deactivate += new System.EventHandler(this.Form1_Deactivate);
@@ -1060,7 +1060,7 @@ namespace 聊天机器人
 
             try
             {
-                Image ii = Image.FromFile(Application.StartupPath + @"\herimg\img.bmp");
+                Image ii = Image.FromFile(Path.Combine(Application.StartupPath, "herimg", "img.bmp"));
                 Bitmap bmp = new Bitmap(ii);
                 pictureBox1.Image = bmp;
 
@@ -1264,10 +1264,10 @@ namespace 聊天机器人
             int x = sc.Bounds.Width;
             int y = sc.Bounds.Height;
             this.Top = y - pictureBox1.Height - 50;
-            // 292 and 12 are panel1's offset inside the form. On a 1920×1080 screen with a 132×202
-            // picture: Top = 1080-202-50 = 828 and Left = 1920-292-132-25 = 1471, which puts the
-            // picture 25 px from the right edge.
-            this.Left = x - 292 - pictureBox1.Width - 25;
+            // panel1.Left is the picture's offset inside the form (292 unless the form is scaled).
+            // On a 1920×1080 screen with a 132×202 picture: Top = 1080-202-50 = 828 and
+            // Left = 1920-292-132-25 = 1471, which puts the picture 25 px from the right edge.
+            this.Left = x - panel1.Left - pictureBox1.Width - 25;
 
         }
 
@@ -1408,7 +1408,7 @@ namespace 聊天机器人
                 }
             }
             //开始使用允许的百科搜索答案
-            SearchAnswers.Class1 myclass = new SearchAnswers.Class1();
+            SearchAnswers.AnswerSearcher myclass = new SearchAnswers.AnswerSearcher();
             string tempasktext = asktext;
             myclass.searchbaike(ref tempasktext);
             // With a local answer act is 6, and Next(1,6) gives 1 in one case of five, so the
@@ -1495,7 +1495,7 @@ namespace 聊天机器人
         public void searchcy(string asktext)//查询
         {
             string tempasktext = asktext;
-            SearchAnswers.Class1 myclass = new SearchAnswers.Class1();
+            SearchAnswers.AnswerSearcher myclass = new SearchAnswers.AnswerSearcher();
             myclass.searchchengyu(ref tempasktext);
             string ss = "";
             // The library rewrites the string in place. An unchanged string means nothing was
@@ -1510,7 +1510,7 @@ namespace 聊天机器人
         public void searchchiyu(string asktext)//查询
         {
             string tempasktext = asktext;
-            SearchAnswers.Class1 myclass = new SearchAnswers.Class1();
+            SearchAnswers.AnswerSearcher myclass = new SearchAnswers.AnswerSearcher();
             myclass.searchcy(ref tempasktext);
             string ss = "";
             if (tempasktext != asktext)
@@ -1523,7 +1523,7 @@ namespace 聊天机器人
         public void searchqh(string asktext)//查询
         {
             string tempasktext = asktext;
-            SearchAnswers.Class1 myclass = new SearchAnswers.Class1();
+            SearchAnswers.AnswerSearcher myclass = new SearchAnswers.AnswerSearcher();
             myclass.searchqh(ref tempasktext);
             string ss = "";
             if (tempasktext != asktext)
@@ -1536,7 +1536,7 @@ namespace 聊天机器人
         public void searchyb(string asktext)//查询
         {
             string tempasktext = asktext;
-            SearchAnswers.Class1 myclass = new SearchAnswers.Class1();
+            SearchAnswers.AnswerSearcher myclass = new SearchAnswers.AnswerSearcher();
             myclass.searchyb(ref tempasktext);
             string ss = "";
             if (tempasktext != asktext)
@@ -1549,7 +1549,7 @@ namespace 聊天机器人
         public void searchsj(string asktext)//查询
         {
             string tempasktext = asktext;
-            SearchAnswers.Class1 myclass = new SearchAnswers.Class1();
+            SearchAnswers.AnswerSearcher myclass = new SearchAnswers.AnswerSearcher();
             myclass.searchsj(ref tempasktext);
             string ss = "";
             if (tempasktext != asktext)
@@ -1562,8 +1562,8 @@ namespace 聊天机器人
         public void searchsfz(string asktext)//查询
         {
             string tempasktext = asktext;
-            SearchAnswers.Class1 myclass = new SearchAnswers.Class1();
-            myclass.searchsfz(ref tempasktext);
+            SearchAnswers.AnswerSearcher myclass = new SearchAnswers.AnswerSearcher();
+            myclass.SearchIdCard(ref tempasktext);
             string ss = "";
             if (tempasktext != asktext)
             {
@@ -1710,10 +1710,10 @@ namespace 聊天机器人
         {
             if (e.Button == MouseButtons.Left)
             {
-                // Subtracting panel1's offset (292, 12) keeps the grabbed pixel under the cursor.
+                // Subtracting panel1's offset keeps the grabbed pixel under the cursor.
                 // Window and client coordinates coincide because the form has no border.
-                this.Top = Control.MousePosition.Y - mousePoint.Y - 12;
-                this.Left = Control.MousePosition.X - mousePoint.X - 292;
+                this.Top = Control.MousePosition.Y - mousePoint.Y - panel1.Top;
+                this.Left = Control.MousePosition.X - mousePoint.X - panel1.Left;
             }
         }
 
@@ -1916,7 +1916,7 @@ namespace 聊天机器人
                 {
                     if (dr2["q"].ToString() == lstiwenrow["questionhave"].ToString())
                     {
-                        dr2["a"] = dr2["a"].ToString() + "|" + asktext;
+                        dr2["a"] = dr2["a"].ToString() + "|" + textBox1.Text;
                         haveit = 1;
                         break;
                     }
@@ -1924,7 +1924,7 @@ namespace 聊天机器人
                 if (haveit != 1)
                 {
                     dr["q"] = lstiwenrow["questionhave"].ToString();
-                    dr["a"] = asktext;
+                    dr["a"] = textBox1.Text;
                     this.qaDataSet.table1.Rows.Add(dr);
                 }
                 table1TableAdapter.Update(this.qaDataSet.table1);
@@ -2125,9 +2125,7 @@ namespace 聊天机器人
 
         private void readpoems()
         {
-            // Assumes at least 1149 poem rows. answerpoem's fallback draws from rows 1149–1465, so
-            // the two ranges do not overlap.
-            int rowno = new Random().Next(0, 1149);
+            int rowno = new Random().Next(0, this.qaDataSet.poems.Rows.Count);
             label1.Text = this.qaDataSet.poems.Rows[rowno]["author"].ToString()
                 + "有诗云：" + this.qaDataSet.poems.Rows[rowno]["txt"].ToString();
             textBox1.Focus();
@@ -2195,7 +2193,7 @@ namespace 聊天机器人
                 }
                 if (ii == 0)
                 {
-                    int kk = new Random().Next(1149, 1466);
+                    int kk = new Random().Next(0, this.qaDataSet.poems.Rows.Count);
                     ss = "好，听着\r\n|嗯，嗯~|嗯，等我想一想~";
                     selectquestion(ref ss);
                     label1.Text = ss + "  《" + this.qaDataSet.poems.Rows[kk]["title"].ToString() + "》  "
@@ -2541,7 +2539,7 @@ namespace 聊天机器人
         {
             try
             {
-                Image ii = Image.FromFile(Application.StartupPath + @"\herimg\img.bmp");
+                Image ii = Image.FromFile(Path.Combine(Application.StartupPath, "herimg", "img.bmp"));
                 Bitmap bmp = new Bitmap(ii);
                 pictureBox1.Image = bmp;
 
