@@ -319,7 +319,7 @@ namespace 聊天机器人
             this.快捷方式ToolStripMenuItem.Name = "快捷方式ToolStripMenuItem";
             this.快捷方式ToolStripMenuItem.Size = new System.Drawing.Size(188, 22);
             this.快捷方式ToolStripMenuItem.Text = "快捷方式";
-            this.快捷方式ToolStripMenuItem.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.快捷方式ToolStripMenuItem_DropDownItemClicked);
+            this.myquick.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.快捷方式ToolStripMenuItem_DropDownItemClicked);
             // 
             // myquick
             // 
