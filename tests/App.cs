@@ -24,6 +24,8 @@ public class App : IDisposable
     readonly Dictionary<string, byte[]> saved;
     readonly System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer();
     bool registerSeen;
+    /// <summary>Dialogs end hidden, not disposed; left to the finalizer they would touch X from its thread.</summary>
+    readonly List<Form> dialogs = new List<Form>();
 
     public App()
     {
@@ -36,11 +38,13 @@ public class App : IDisposable
                 if (f.GetType().Name == "MessageBoxForm" && f.Visible)
                 {
                     Messages.Add((string)Get(f, "msgbox_text"));
+                    dialogs.Add(f);
                     f.Close();
                 }
                 else if (f is register && f.Visible && !registerSeen)
                 {
                     registerSeen = true;
+                    dialogs.Add(f);
                     // Later, outside this tick, so that the timer goes on to answer message boxes.
                     f.BeginInvoke(new Action(() => OnRegister((register)f)));
                 }
@@ -139,7 +143,9 @@ public class App : IDisposable
     public void Dispose()
     {
         watch.Stop();
-        foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+        // Closing, as 再见 does, also takes her tray icon away (Form1_FormClosing).
+        if (!fr.IsDisposed) fr.Close();
+        foreach (Form f in Application.OpenForms.Cast<Form>().Concat(dialogs).ToList()) f.Dispose();
         foreach (string f in DataFiles().Where(f => !saved.ContainsKey(f)).ToList()) File.Delete(f);
         foreach (var kv in saved) File.WriteAllBytes(kv.Key, kv.Value);
         if (Directory.Exists(Path.Combine(Dir, "herimg"))) Directory.Delete(Path.Combine(Dir, "herimg"), true);

@@ -47,7 +47,7 @@ public class ChatTests
             Assert.Equal("你爱吃糖吗", app.Said());
 
             app.Chat("爱吃，越甜越好");
-            app.fr.Dispose();
+            app.fr.Close();
             app.Start();
             Assert.Equal("爱吃，越甜越好", app.Chat("你爱吃糖吗"));
         }

@@ -124,7 +124,7 @@ public class ToolTests
             App.Click(c, "button2");
             Assert.Empty(app.Messages);
 
-            app.fr.Dispose();
+            app.fr.Close();
             app.Start();
             Assert.Equal(new Size(40, 60), ((PictureBox)App.Get(app.fr, "pictureBox1")).Image.Size);
             Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), app.fr.TransparencyKey.ToArgb());
