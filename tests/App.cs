@@ -29,6 +29,8 @@ public class App : IDisposable
 
     public App()
     {
+        // The program starts from its own folder (run.sh), where it finds shutdown.exe.
+        Environment.CurrentDirectory = Dir;
         saved = DataFiles().ToDictionary(f => f, File.ReadAllBytes);
         watch.Interval = 100;
         watch.Tick += delegate

@@ -31,6 +31,7 @@ public class ChatTests
             Assert.Contains(said, ((RichTextBox)App.Get(app.fr.df, "richTextBox1")).Text);
 
             Assert.InRange(DateTime.Now - DateTime.Parse(app.Chat("现在几点")), TimeSpan.Zero, TimeSpan.FromSeconds(2));
+            Assert.StartsWith("长城：", app.Chat("长城在哪里"));
         }
     }
 

@@ -83,4 +83,39 @@ public class StartTests
             Assert.Equal("我的图书馆.exe", App.Log("mylib").Trim());
         }
     }
+
+    [Fact]
+    public void TheSettingsAndWindowItemsDoWhatTheySay()
+    {
+        using (App app = new App().Start())
+        {
+            ToolStripMenuItem startup = (ToolStripMenuItem)App.Get(app.fr, "随系统启动ToolStripMenuItem");
+            startup.PerformClick();
+            app.fr.Close();
+            app.Start();
+            startup = (ToolStripMenuItem)App.Get(app.fr, "随系统启动ToolStripMenuItem");
+            Assert.True(startup.Checked);
+            startup.PerformClick();
+            Assert.Null(((Microsoft.Win32.RegistryKey)App.Get(app.fr, "key1")).GetValue("我的小秘书"));
+
+            ((ToolStripMenuItem)App.Get(app.fr, "总在最前ToolStripMenuItem")).PerformClick();
+            Assert.True(app.fr.TopMost);
+            ((ToolStripMenuItem)App.Get(app.fr, "toolStripMenuItem1")).PerformClick();
+            Assert.False(app.fr.Visible);
+            ((ToolStripMenuItem)App.Get(app.fr, "菱纱出来ToolStripMenuItem")).PerformClick();
+            Assert.True(app.fr.Visible);
+            ((ToolStripMenuItem)App.Get(app.fr, "退出ToolStripMenuItem")).PerformClick();
+            Assert.True(app.fr.IsDisposed);
+        }
+    }
+
+    [Fact]
+    public void AnUnregisteredCopyClosesItselfAtTheTwoMinuteTick()
+    {
+        using (App app = new App().Start())
+        {
+            App.Call(app.fr, "timer2_Tick", null, null);
+            Assert.True(app.fr.IsDisposed);
+        }
+    }
 }

@@ -78,10 +78,13 @@ public class ToolTests
             op.SelectedItem = "打开程序";
             ((TextBox)App.Get(p, "textBox2")).Text = Path.Combine(App.Dir, "mylib", "我的图书馆.exe");
             App.Click(p, "button1");
+            op.SelectedItem = "关机";
+            App.Click(p, "button1");
             App.Click(p, "button3");
 
-            Assert.Equal(new[] { soon.ToString("yyyy-MM-dd HH:mm:ss") }, ((ArrayList)App.Get(app.fr, "timeal")).Cast<string>());
-            App.Wait(() => App.Log("mylib") != "");
+            Assert.Equal(new[] { soon.ToString("yyyy-MM-dd HH:mm:ss"), soon.ToString("yyyy-MM-dd HH:mm:ss") }, ((ArrayList)App.Get(app.fr, "timeal")).Cast<string>());
+            App.Wait(() => App.Log("mylib") != "" && App.Log("") != "");
+            Assert.Equal("shutdown.exe -f -s -t 1", App.Log("").Trim());
             Assert.Equal("该看书了", ((NotifyIcon)App.Get(app.fr, "notifyIcon1")).BalloonTipText);
         }
     }
