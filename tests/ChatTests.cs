@@ -32,6 +32,9 @@ public class ChatTests
 
             Assert.InRange(DateTime.Now - DateTime.Parse(app.Chat("现在几点")), TimeSpan.Zero, TimeSpan.FromSeconds(2));
             Assert.StartsWith("长城：", app.Chat("长城在哪里"));
+
+            ((ToolStripMenuItem)App.Get(app.fr, "查看聊天记录ToolStripMenuItem")).PerformClick();
+            Assert.True(((Panel)App.Get(app.fr, "panel4")).Visible);
         }
     }
 
