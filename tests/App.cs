@@ -112,6 +112,12 @@ public class App : IDisposable
         ((Button)Get(f, button)).PerformClick();
     }
 
+    /// <summary>Form1's chat tables.</summary>
+    public qaDataSet Data
+    {
+        get { return (qaDataSet)Get(fr, "qaDataSet"); }
+    }
+
     /// <summary>The last thing she said, as the chat record holds it.</summary>
     public string Said()
     {

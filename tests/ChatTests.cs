@@ -8,14 +8,9 @@ using Xunit;
 // The chat window, what she learns, and what she says on her own.
 public class ChatTests
 {
-    static qaDataSet Data(App app)
-    {
-        return (qaDataSet)App.Get(app.fr, "qaDataSet");
-    }
-
     static string[] Answers(App app, string q)
     {
-        return Data(app).table1.Rows.Find(q)["a"].ToString().Split('|');
+        return app.Data.table1.Rows.Find(q)["a"].ToString().Split('|');
     }
 
     [Fact]
@@ -44,7 +39,7 @@ public class ChatTests
         using (App app = new App().Start())
         {
             app.Chat("你爱吃糖吗");
-            DataTable t2 = Data(app).table2;
+            DataTable t2 = app.Data.table2;
             foreach (DataRow r in t2.Rows.Cast<DataRow>().Where(r => r["questionhave"].ToString() != "你爱吃糖吗").ToList()) t2.Rows.Remove(r);
             App.Set(app.fr, "qamode", 1);
             App.Call(app.fr, "lingshatiwen");
@@ -62,11 +57,11 @@ public class ChatTests
     {
         using (App app = new App().Start())
         {
-            DataRow colour = Data(app).table2.Rows.Cast<DataRow>().First(r => r["qname"].ToString() == "我最喜欢什么颜色");
-            DataRow old = Data(app).table1.NewRow();
+            DataRow colour = app.Data.table2.Rows.Cast<DataRow>().First(r => r["qname"].ToString() == "我最喜欢什么颜色");
+            DataRow old = app.Data.table1.NewRow();
             old["q"] = "我最喜欢什么颜色";
             old["a"] = "红色";
-            Data(app).table1.Rows.Add(old);
+            app.Data.table1.Rows.Add(old);
             App.Set(app.fr, "lstiwenrow", colour);
             App.Set(app.fr, "qamode", 1);
 
@@ -81,7 +76,7 @@ public class ChatTests
     {
         using (App app = new App().Start())
         {
-            DataRow birthday = Data(app).table2.Rows.Cast<DataRow>().First(r => r["qname"].ToString() == "我的生日是哪天");
+            DataRow birthday = app.Data.table2.Rows.Cast<DataRow>().First(r => r["qname"].ToString() == "我的生日是哪天");
             App.Set(app.fr, "lstiwenrow", birthday);
             App.Set(app.fr, "qamode", 1);
             Assert.Equal(birthday["anno"], app.Chat("不对"));
@@ -96,7 +91,7 @@ public class ChatTests
     {
         using (App app = new App().Start())
         {
-            DataTable iq = Data(app).IQ;
+            DataTable iq = app.Data.IQ;
             while (iq.Rows.Count > 1) iq.Rows.RemoveAt(1);
             string ans = iq.Rows[0]["ans"].ToString();
             app.fr.dialog();
@@ -117,7 +112,7 @@ public class ChatTests
     {
         using (App app = new App().Start())
         {
-            string[] jokes = Data(app).joke.Rows.Cast<DataRow>().Select(r => r["content"].ToString()).ToArray();
+            string[] jokes = app.Data.joke.Rows.Cast<DataRow>().Select(r => r["content"].ToString()).ToArray();
             app.Chat("讲个笑话");
             Assert.Contains(jokes, j => app.Said().EndsWith(j));
             app.Chat("再来一个");
@@ -132,7 +127,7 @@ public class ChatTests
     {
         using (App app = new App().Start())
         {
-            DataRow[] poems = Data(app).poems.Rows.Cast<DataRow>().ToArray();
+            DataRow[] poems = app.Data.poems.Rows.Cast<DataRow>().ToArray();
             app.fr.dialog();
             App.Set(app.fr, "qamode", 5);
             Assert.EndsWith("《" + poems[1]["title"] + "》  " + poems[1]["txt"], app.Chat("背" + poems[1]["title"]));

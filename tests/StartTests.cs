@@ -15,7 +15,7 @@ public class StartTests
             Form1 fr = app.fr;
             Assert.False(fr.zhuce);
             Assert.Equal(1, fr.Opacity);
-            Assert.True(((qaDataSet)App.Get(fr, "qaDataSet")).table1.Rows.Count > 0);
+            Assert.True(app.Data.table1.Rows.Count > 0);
             Control pic = (Control)App.Get(fr, "pictureBox1");
             Assert.NotNull(((PictureBox)pic).Image);
             Assert.Equal(Screen.PrimaryScreen.Bounds.Width - 25, fr.Left + pic.Parent.Left + pic.Width);

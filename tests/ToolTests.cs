@@ -12,11 +12,6 @@ using Xunit;
 // Teaching, plans, her names and her picture.
 public class ToolTests
 {
-    static qaDataSet Data(App app)
-    {
-        return (qaDataSet)App.Get(app.fr, "qaDataSet");
-    }
-
     [Fact]
     public void WhatIsTaughtInForm2IsHerAnswer()
     {
@@ -28,7 +23,7 @@ public class ToolTests
             ((TextBox)App.Get(f, "textBox1")).Text = "你喜欢什么";
             ((TextBox)App.Get(f, "textBox2")).Text = "我喜欢看书";
             App.Click(f, "button1");
-            Assert.Contains(app.Said(), Data(app).table1.Rows.Find("学习学习学习成功")["a"].ToString().Split('|'));
+            Assert.Contains(app.Said(), app.Data.table1.Rows.Find("学习学习学习成功")["a"].ToString().Split('|'));
             Assert.Equal("我喜欢看书", app.Chat("你喜欢什么"));
         }
     }
@@ -38,7 +33,7 @@ public class ToolTests
     {
         using (App app = new App().Start())
         {
-            Data(app).table1.Rows.Find("打开日记本")["atxt"] = "nowhere.exe";
+            app.Data.table1.Rows.Find("打开日记本")["atxt"] = "nowhere.exe";
             app.Chat("打开日记本");
             Assert.Equal("怎么打不开呢，你可能需要重新设置一下文件路径", app.Messages.Last());
             Form2 f = Application.OpenForms.OfType<Form2>().Single();
