@@ -76,13 +76,26 @@ public class ChatTests
     {
         using (App app = new App().Start())
         {
-            DataRow birthday = app.Data.table2.Rows.Cast<DataRow>().First(r => r["qname"].ToString() == "我的生日是哪天");
-            App.Set(app.fr, "lstiwenrow", birthday);
+            DataTable t2 = app.Data.table2;
+            foreach (DataRow r in t2.Rows.Cast<DataRow>().Where(r => r["qname"].ToString() != "我的生日是哪天").ToList()) t2.Rows.Remove(r);
+            DataRow birthday = t2.Rows[0];
             App.Set(app.fr, "qamode", 1);
-            Assert.Equal(birthday["anno"], app.Chat("不对"));
-            Assert.Equal(1, App.Get(app.fr, "qamode"));
+            App.Call(app.fr, "lingshatiwen");
+            Assert.Equal("你的生日是五月一日对不对？", app.Said());
             Assert.Equal(birthday["anyes"], app.Chat("是的"));
             Assert.Equal(0, App.Get(app.fr, "qamode"));
+
+            App.Set(app.fr, "qamode", 1);
+            App.Call(app.fr, "lingshatiwen");
+            Assert.Equal(birthday["anno"], app.Chat("不对"));
+            Assert.Equal(1, App.Get(app.fr, "qamode"));
+            Assert.Equal(birthday["an1"], app.Chat("六月一日"));
+            Assert.Equal("六月一日", birthday["myvalue"]);
+            Assert.Equal(new[] { "六月一日" }, Answers(app, "我的生日是哪天"));
+            Assert.Equal(0, App.Get(app.fr, "qamode"));
+            App.Set(app.fr, "qamode", 1);
+            App.Call(app.fr, "lingshatiwen");
+            Assert.Equal("你的生日是六月一日对不对？", app.Said());
         }
     }
 
@@ -117,7 +130,7 @@ public class ChatTests
             Assert.Contains(jokes, j => app.Said().EndsWith(j));
             app.Chat("再来一个");
             Assert.Contains(jokes, j => app.Said().EndsWith(j));
-            Assert.Equal("哦", app.Chat("不听了"));
+            Assert.Equal("哦", app.Chat("不再讲了"));
             Assert.Equal(0, App.Get(app.fr, "qamode"));
         }
     }

@@ -81,6 +81,20 @@ public class StartTests
             App.Call(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(item));
             App.Wait(() => App.Log("mylib") != "");
             Assert.Equal("我的图书馆.exe", App.Log("mylib").Trim());
+
+            while (tree.Nodes.Count > 0)
+            {
+                tree.SelectedNode = tree.Nodes[0];
+                App.Call(q, "删除ToolStripMenuItem_Click", null, null);
+            }
+            q.Close();
+            Assert.Empty(menu.Items);
+            q = new quike();
+            q.fr = app.fr;
+            q.Show();
+            Assert.Empty(((TreeView)App.Get(q, "treeView1")).Nodes);
+            q.Close();
+            Assert.Empty(menu.Items);
         }
     }
 

@@ -81,6 +81,18 @@ public class ToolTests
             App.Wait(() => App.Log("mylib") != "" && App.Log("") != "");
             Assert.Equal("shutdown.exe -f -s -t 1", App.Log("").Trim());
             Assert.Equal("该看书了", ((NotifyIcon)App.Get(app.fr, "notifyIcon1")).BalloonTipText);
+
+            DateTime hourly = DateTime.Now.AddSeconds(2);
+            time.Value = hourly;
+            ((TextBox)App.Get(p, "textBox1")).Text = "该喝水了";
+            op.SelectedItem = "无";
+            ((TextBox)App.Get(p, "textBox3")).Text = "1";
+            App.Click(p, "button1");
+            App.Click(p, "button3");
+            string next = hourly.AddHours(1).ToString("yyyy-MM-dd HH:mm:ss");
+            App.Wait(() => File.ReadAllText(Path.Combine(App.Dir, "qa", "plan.xml")).Contains(next));
+            Assert.Equal("该喝水了", ((NotifyIcon)App.Get(app.fr, "notifyIcon1")).BalloonTipText);
+            Assert.Equal(hourly.Date == hourly.AddHours(1).Date, ((ArrayList)App.Get(app.fr, "timeal")).Contains(next));
         }
     }
 

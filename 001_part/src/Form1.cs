@@ -1229,10 +1229,8 @@ namespace 聊天机器人
             get { return zhucepri; }
             set
             {
-                // Every assignment, whatever the value, sets the title to the unregistered
-                // caption.
                 zhucepri = value;
-                this.Text = "我的小秘书  (未注册)";
+                if (!value) this.Text = "我的小秘书  (未注册)";
             }
         }
 
@@ -1840,12 +1838,14 @@ namespace 聊天机器人
                         //关机或重启参数中 -t 1 表示延迟1秒执行
                         if (dr["频度"].ToString() != "")
                         {
-                            // Repeating plans move forward by 频度 hours in the in-memory row.
+                            // Repeating plans move forward by 频度 hours, saved and then reminded again.
                             // Example: 08:00 with 24 becomes 08:00 the next day.
-                            dr["时间"] = Convert.ToDateTime(dr["时间"].ToString()).AddHours(double.Parse(dr["频度"].ToString()));
+                            dr["时间"] = Convert.ToDateTime(dr["时间"].ToString()).AddHours(double.Parse(dr["频度"].ToString())).ToString("yyyy-MM-dd HH:mm:ss");
                         }
                     }
                 }
+                planTableAdapter.Update(this.qaDataSet.plan);
+                checktoday();
             }
             catch (Exception err)
             {
@@ -1934,7 +1934,7 @@ namespace 聊天机器人
             }
             else//处理是否有关记事本的问题
             {
-                if (lstiwenrow["myvalue"].ToString() == "") lstiwenhave = 0; else lstiwenhave = 1;
+                if (lstiwenrow["myvalue"].ToString() == "") lstiwenhave = 0;
                 if (lstiwenhave == 0)
                 {
                     if (lstiwenrow["qname"].ToString() == "") { }//如果是网络答案的题目那么不需要用户反馈的信息
@@ -2103,15 +2103,14 @@ namespace 聊天机器人
 
         private void jokeans()
         {
-            // "再" is tested first, so "不再" gets another joke.
-            if (textBox1.Text.Contains("再"))
-            {
-                joke();
-            }
-            else if (textBox1.Text.Contains("不"))
+            if (textBox1.Text.Contains("不"))
             {
                 qamode = 0;
                 label1.Text = "哦";
+            }
+            else if (textBox1.Text.Contains("再"))
+            {
+                joke();
             }
             else
             {
@@ -2490,9 +2489,9 @@ namespace 聊天机器人
 
             for (int ii = 0; ii < 10; ii++)
             {
+                if (ssr.EndOfStream) { break; }
                 myquick.Items.Add(ssr.ReadLine());
                 myquick.Items[myquick.Items.Count - 1].ToolTipText = ssr.ReadLine();
-                if (ssr.EndOfStream) { break; }
             }
             ssr.Close();
         }

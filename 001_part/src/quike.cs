@@ -199,17 +199,15 @@ namespace 聊天机器人
             // path, so 20 lines at most.
             for (int i = 0; i < 10; i++)//最多10条
             {
+                if (sr.EndOfStream)//文件指向流末尾
+                {
+                    break;
+                }
 
                 TreeNode t = new TreeNode();
                 t.Text = sr.ReadLine();
                 t.ToolTipText = sr.ReadLine();
                 treeView1.Nodes.Add(t);
-                // The check comes after the Add, so one entry is added even when the file is
-                // already empty.
-                if (sr.EndOfStream)//文件指向流末尾
-                {
-                    break;
-                }
 
             }
             sr.Close();
