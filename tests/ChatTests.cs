@@ -49,6 +49,10 @@ public class ChatTests
             app.fr.Close();
             app.Start();
             Assert.Equal("爱吃，越甜越好", app.Chat("你爱吃糖吗"));
+            // Form1's own send button hands the text on too.
+            app.fr.textBox1.Text = "你爱吃糖吗";
+            App.Call(app.fr, "button1_Click", null, EventArgs.Empty);
+            Assert.Equal("爱吃，越甜越好", app.Said());
         }
     }
 
@@ -149,6 +153,11 @@ public class ChatTests
             Assert.Contains(poems, p => said.EndsWith(p["author"] + "  " + p["txt"]));
             App.Call(app.fr, "readpoems");
             Assert.Contains(poems, p => app.Said() == p["author"] + "有诗云：" + p["txt"]);
+            // An empty reply is found in every title, more than 600 of them in a long table.
+            for (int i = 0; i < 600; i++) app.Data.poems.Rows.Add("诗" + i, "某人", "一句");
+            App.Set(app.fr, "qamode", 5);
+            said = app.Chat("");
+            Assert.Contains(app.Data.poems.Rows.Cast<DataRow>(), p => said.EndsWith("》  " + p["txt"]));
         }
     }
 

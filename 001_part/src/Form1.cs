@@ -82,9 +82,10 @@ namespace 聊天机器人
         //聊天窗口
         public dialogform df = null;
         /// <summary>
-        /// Opened writable at construction; read in Form1_Load, written by the startup menu item.
+        /// The user's own Run key, which needs no administrator rights. Opened writable at
+        /// construction; read in Form1_Load, written by the startup menu item.
         /// </summary>
-        RegistryKey key1 = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
+        RegistryKey key1 = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
 
 
         /// <summary>
@@ -1062,6 +1063,7 @@ namespace 聊天机器人
             {
                 Image ii = Image.FromFile(Path.Combine(Application.StartupPath, "herimg", "img.bmp"));
                 Bitmap bmp = new Bitmap(ii);
+                ii.Dispose();
                 pictureBox1.Image = bmp;
 
                 StreamReader fs = File.OpenText(Application.StartupPath + @"\herimg\imginfo.txt");
@@ -1299,8 +1301,8 @@ namespace 聊天机器人
         {
             // "hh" is the 12-hour clock with no AM/PM marker.
             olddia.AppendText("\r\n我  " + System.DateTime.Now.ToString("hh:mm:ss") + "\r\n  " + textBox1.Text);
-            textBox1.Text = "";
             checkmode();
+            textBox1.Text = "";
         }
 
         //根据不同的状态处理聊天
@@ -2152,9 +2154,9 @@ namespace 聊天机器人
             else
             {
                 string ss = "";
-                // Holds up to 600 matches. A row matching both tests is stored twice, doubling its
+                // Holds two slots per poem. A row matching both tests is stored twice, doubling its
                 // chance of being picked. The lead-in used is the one from the last match.
-                string[] jj = new string[600];
+                string[] jj = new string[this.qaDataSet.poems.Rows.Count * 2];
                 int ii = 0;
                 foreach (DataRow dr in this.qaDataSet.poems.Rows)
                 {
@@ -2540,6 +2542,7 @@ namespace 聊天机器人
             {
                 Image ii = Image.FromFile(Path.Combine(Application.StartupPath, "herimg", "img.bmp"));
                 Bitmap bmp = new Bitmap(ii);
+                ii.Dispose();
                 pictureBox1.Image = bmp;
 
                 StreamReader fs = File.OpenText(Application.StartupPath + @"\herimg\imginfo.txt");
