@@ -161,7 +161,8 @@ namespace 聊天机器人
 
         private void 新增ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            treeView1.Nodes.Add("新快捷方式");
+            // The loaders read at most 10 entries, so an 11th would be lost at the next save.
+            if (treeView1.Nodes.Count < 10) treeView1.Nodes.Add("新快捷方式");
 
         }
 
